@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Data;
 using System.Windows.Forms;
-using CommunicationSharp;
-using INIFile;
 
 namespace ClientProgrammingSoftwave
 {

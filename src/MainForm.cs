@@ -55,11 +55,11 @@ namespace ClientProgrammingSoftwave
         //setting info
         public static byte[] Type_info = new byte[50];
         public static byte[] Machine_Base = new byte[50];
-        public static byte[] Channel_info = new byte[18];
-        public static DataTable dtDeviceInfo;
-        public static DataTable dtBaseConfigInfo;
+        public static byte[] Channel_info = new byte[(CHANNEL_SIZE_2220 + 1) * 16];
+        public static DataTable dtDeviceInfo = new DataTable();
+        public static DataTable dtBaseConfigInfo = new DataTable();
 
-        public static List<DataTable> listChannelInfo;
+        public static List<DataTable> listChannelInfo = new List<DataTable>();
 
 
         public static string comPort;

@@ -104,6 +104,12 @@ namespace ClientProgrammingSoftwave
         {
             if (programFlag == true)
             {
+                // Mono never raises DataReceived, so there the timer hands waiting bytes on.
+                if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                {
+                    serialPort1_DataReceived(serialPort1, null);
+                }
+
                 if (rxDataDelayTimeCnt > 0)
                 {
                     rxDataDelayTimeCnt--;
