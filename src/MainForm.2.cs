@@ -516,6 +516,9 @@ namespace ClientProgrammingSoftwave
                     break;
             }
 
+            radioButton_SubEncrypt1.Checked = Convert.ToBoolean(listChannelInfo[zone].Rows[channel]["SubEncrypt1"]);   //子音加密1
+            radioButton_SubEncrypt2.Checked = Convert.ToBoolean(listChannelInfo[zone].Rows[channel]["SubEncrypt2"]);   //子音加密2
+
             // The "none" radio button mirrors the two encryption buttons: it is checked only when
             // neither of them is.
             if (radioButton_SubEncrypt1.Checked || radioButton_SubEncrypt2.Checked)
