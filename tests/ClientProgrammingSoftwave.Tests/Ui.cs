@@ -122,6 +122,7 @@ namespace ClientProgrammingSoftwave.Tests
         readonly List<Func<Form, bool>> responders = new List<Func<Form, bool>>();
         readonly HashSet<Form> done = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly Stopwatch watch = Stopwatch.StartNew();
 
         public Operator(params Func<Form, bool>[] responders)
         {
@@ -134,6 +135,11 @@ namespace ClientProgrammingSoftwave.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                // a dialog still open after a minute is cancelled, so that a broken job fails, not hangs
+                if (form.Modal && watch.ElapsedMilliseconds > 60000)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
                 if (!form.Visible || done.Contains(form))
                 {
                     continue;
