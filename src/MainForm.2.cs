@@ -738,11 +738,11 @@ namespace ClientProgrammingSoftwave
             if (coms.Length > 0)
                 comPort = coms[0];
 
-            toolStripStatusLabel_Time.Text = DateTime.Now.ToString("  yyyy-MM-dd HH:mm:ss  ");        //系统时间
-            toolStripStatusLabel_COM.Text = "  Com：" + comPort + "  ";                                //连接串口
-
             // Settings are read from the ini file after the defaults and display are set up.
             InitializeIniFile();                  // 读取配置项
+
+            toolStripStatusLabel_Time.Text = DateTime.Now.ToString("  yyyy-MM-dd HH:mm:ss  ");        //系统时间
+            toolStripStatusLabel_COM.Text = "  Com：" + comPort + "  ";                                //连接串口
 
             timer1.Interval = 1000;                         //定时1秒
             timer1.Start();                                 //开始定时

@@ -36,6 +36,7 @@ namespace ClientProgrammingSoftwave.Tests
                 MainForm.comPort = null;
                 form = Ui.Start();
                 Assert.Equal("/dev/ttyUSB7", MainForm.comPort);
+                Assert.Equal("  Com：/dev/ttyUSB7  ", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_COM").Text);
                 using (Operator op = new Operator(Operator.On<ProgramForm>(p => Ui.Click(p, "button_Program"))))
                 {
                     Ui.Click(form, "ReadToolStripMenuItem");
