@@ -103,7 +103,7 @@ namespace ClientProgrammingSoftwave.Tests
             return path;
         }
 
-        void Open(string path, Operator op)
+        void Open(Operator op)
         {
             using (op)
             {
@@ -135,7 +135,7 @@ namespace ClientProgrammingSoftwave.Tests
             string[] good = File.ReadAllLines(path);
 
             Ui.Click(form, "button_ChannelDelete");
-            Open(path, new Operator(Operator.File(Get<OpenFileDialog>("openFileDialog1"), path)));
+            Open(new Operator(Operator.File(Get<OpenFileDialog>("openFileDialog1"), path)));
             Assert.Equal(new[] { "Канал 1", "Канал 2" }, ChannelNodes());
             Assert.Equal(2, Ui.Channels.Rows[1]["RxSubType"]);
 
@@ -144,7 +144,7 @@ namespace ClientProgrammingSoftwave.Tests
             {
                 File.WriteAllLines(path, bad.Concat(good.Skip(2)));
                 Operator op = new Operator(Operator.File(Get<OpenFileDialog>("openFileDialog1"), path));
-                Open(path, op);
+                Open(op);
                 Assert.Equal(new[] { "Ошибка открытия файла !" }, op.Messages);
             }
             Assert.Equal(2, MainForm.channelNum);

@@ -177,7 +177,7 @@ namespace ClientProgrammingSoftwave.Tests
         {
             return form =>
             {
-                if (!form.GetType().FullName.Contains("FileDialog") && !form.Controls.Contains(Ui.Get<Control>(dialog, "openSaveButton")))
+                if (!form.Controls.Contains(Ui.Get<Control>(dialog, "openSaveButton")))
                 {
                     return false;
                 }
