@@ -33,6 +33,9 @@ namespace ClientProgrammingSoftwave
             openFileDialog1.FileName = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                // The project as it was, put back in finally unless the whole file loads.
+                DataTable[] kept = { dtDeviceInfo.Copy(), dtBaseConfigInfo.Copy(), listChannelInfo[0].Copy() };
+                int keptSize = CHANNEL_SIZE, keptNum = channelNum;
                 try
                 {
                     string file = openFileDialog1.FileName;
@@ -112,7 +115,7 @@ namespace ClientProgrammingSoftwave
                     /*** 读取一般设置 ***/
                     String[] baseConfigInfo = fileText[data_index++].Split(';');   // fileText[2]
                     // General settings are taken by position, one field per column of
-                    // dtBaseConfigInfo. A line with fewer fields makes the indexing throw.
+                    // dtBaseConfigInfo. A line with fewer fields refuses the file.
                     for (int i = 0; i < dtBaseConfigInfo.Columns.Count; i++)
                     {
                         dtBaseConfigInfo.Rows[0][i] = baseConfigInfo[i];        // 一般设置
@@ -136,10 +139,27 @@ namespace ClientProgrammingSoftwave
                         }
                     }
                     display();
+                    kept = null;
                 }
                 catch (IOException ex)
                 {
                     MessageBox.Show(ex.ToString(), "Тревога", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is IndexOutOfRangeException || ex is ArgumentException)
+                {
+                    // A field that is no number, or a line or field too few, refuses the file.
+                    MessageBox.Show("Ошибка открытия файла !", "Тревога", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                finally
+                {
+                    if (kept != null)
+                    {
+                        dtDeviceInfo = kept[0];
+                        dtBaseConfigInfo = kept[1];
+                        listChannelInfo[0] = kept[2];
+                        CHANNEL_SIZE = keptSize;
+                        channelNum = keptNum;
+                    }
                 }
             }
         }
@@ -738,10 +758,11 @@ namespace ClientProgrammingSoftwave
             }
             else
             {
-                double frequency = Convert.ToDouble(textBox_RxFreq.Text);
+                double.TryParse(textBox_RxFreq.Text, out double frequency);
 
-                // Only values within FREQ_MIN..FREQ_MAX reach the channel table. Anything else
-                // restores the stored RxFreq, so the table keeps its last valid value.
+                // Only values within FREQ_MIN..FREQ_MAX reach the channel table. Anything else,
+                // text that is no number (parsed as 0) included, restores the stored RxFreq, so
+                // the table keeps its last valid value.
                 if (frequency >= FREQ_MIN && frequency <= FREQ_MAX)
                 {
                     // Rounding to four places away from zero and then taking 0.00005 off whenever
@@ -807,7 +828,7 @@ namespace ClientProgrammingSoftwave
             else
             {
                 // This is parsed with the current culture, the same way as RxFreq.
-                double frequency = Convert.ToDouble(textBox_TxFreq.Text);
+                double.TryParse(textBox_TxFreq.Text, out double frequency);
 
                 if (frequency >= FREQ_MIN && frequency <= FREQ_MAX)
                 {
@@ -954,8 +975,9 @@ namespace ClientProgrammingSoftwave
             else
             {
                 // This is parsed with the current culture. Only tones from 63 to 254.1 are kept,
-                // rounded to one decimal, so 88.54 is stored as "88.5".
-                double frequency = Convert.ToDouble(comboBox_Rx_CTCSS.Text);
+                // rounded to one decimal, so 88.54 is stored as "88.5". Text that is no number
+                // parses as 0 and restores the stored tone.
+                double.TryParse(comboBox_Rx_CTCSS.Text, out double frequency);
                 if ((frequency >= 63) && (frequency <= 254.1))
                 {
                     comboBox_Rx_CTCSS.Text = String.Format("{0:F1}", frequency);        // 保留小数点后一位的数 【会四舍五入】

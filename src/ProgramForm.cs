@@ -403,6 +403,19 @@ namespace ClientProgrammingSoftwave
                                 return;
                             }
                         }
+                        // A password already stored is sent as it is, after the same band check.
+                        else if (programState == true ? Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != buf[10] : buf[10] >= 2)
+                        {
+                            programFlag = false;
+                            listByte.Clear();
+                            SerialPortCloseHandle();
+
+                            MessageBox.Show("Рассогласование частотного диапазона !",
+                                                 "тревога", MessageBoxButtons.OK,
+                                                   MessageBoxIcon.Asterisk);
+                            this.Close();
+                            return;
+                        }
                     }
 
                     // 无密码（跳过密码）
@@ -464,7 +477,7 @@ namespace ClientProgrammingSoftwave
 
                 // Reply to the password (0x32). Payload byte 6 equal to 0 means accepted.
                 case 0x33:
-                    if (len < 6)
+                    if (len <= 6)
                     {
                         break;
                     }
@@ -1017,7 +1030,7 @@ namespace ClientProgrammingSoftwave
                                 double dTemp = Convert.ToDouble(MainForm.listChannelInfo[0].Rows[i]["RxFreq"]);
                                 // MHz to Hz as a big-endian 32-bit value. Example: 400.0 gives
                                 // 400000000 = 0x17D78400, sent as 17 D7 84 00.
-                                intTemp = (int)(dTemp * 1000000);
+                                intTemp = (int)Math.Round(dTemp * 1000000);
                                 buf[6] = (byte)(intTemp >> 24);
                                 buf[7] = (byte)(intTemp >> 16);
                                 buf[8] = (byte)(intTemp >> 8);
@@ -1025,7 +1038,7 @@ namespace ClientProgrammingSoftwave
 
                                 //发射频率
                                 double dTemp2 = Convert.ToDouble(MainForm.listChannelInfo[0].Rows[i]["TxFreq"]);
-                                intTemp = (int)(dTemp2 * 1000000);
+                                intTemp = (int)Math.Round(dTemp2 * 1000000);
                                 buf[10] = (byte)(intTemp >> 24);
                                 buf[11] = (byte)(intTemp >> 16);
                                 buf[12] = (byte)(intTemp >> 8);

@@ -139,8 +139,10 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal(new[] { "Канал 1", "Канал 2" }, ChannelNodes());
             Assert.Equal(2, Ui.Channels.Rows[1]["RxSubType"]);
 
-            // an unknown device type, a band past FREQ_RANGE, a channel count of 0 or past CHANNEL_SIZE
-            foreach (string[] bad in new[] { new[] { "XX1;1", "2" }, new[] { "PR1300U;2", "2" }, new[] { "PR1300U;1", "0" }, new[] { "PR1300U;1", "17" } })
+            // an unknown device type, a band past FREQ_RANGE, a channel count of 0, past CHANNEL_SIZE
+            // or no number, and a channel line with too few fields
+            foreach (string[] bad in new[] { new[] { "XX1;1", "2" }, new[] { "PR1300U;2", "2" }, new[] { "PR1300U;1", "0" }, new[] { "PR1300U;1", "17" },
+                new[] { "PR1300U;1", "x" }, new[] { "PR1300U;1", "2", good[2], good[3], "Канал 2;0" } })
             {
                 File.WriteAllLines(path, bad.Concat(good.Skip(2)));
                 Operator op = new Operator(Operator.File(Get<OpenFileDialog>("openFileDialog1"), path));
@@ -148,6 +150,7 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal(new[] { "Ошибка открытия файла !" }, op.Messages);
             }
             Assert.Equal(2, MainForm.channelNum);
+            Assert.Equal(2, Ui.Channels.Rows[1]["RxSubType"]);
         }
 
         [Fact]
@@ -245,11 +248,15 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal(new[] { "Вне диапазона !" }, Enter("textBox_RxFreq", "145"));
             Assert.Equal("441,20000", Get<TextBox>("textBox_RxFreq").Text);
             Assert.Equal(new[] { "Вне диапазона !" }, Enter("textBox_RxFreq", ""));
+            Assert.Equal(new[] { "Вне диапазона !" }, Enter("textBox_RxFreq", ","));
+            Assert.Equal("441,20000", Get<TextBox>("textBox_RxFreq").Text);
 
             Assert.Empty(Enter("textBox_TxFreq", "479,99994"));
             Assert.Equal("479,99990", Ui.Channels.Rows[0]["TxFreq"]);
             Assert.Equal(new[] { "Вне диапазона !" }, Enter("textBox_TxFreq", "480,1"));
             Assert.Equal("479,99990", Ui.Channels.Rows[0]["TxFreq"]);
+            Assert.Equal(new[] { "Вне диапазона !" }, Enter("textBox_TxFreq", ","));
+            Assert.Equal("479,99990", Get<TextBox>("textBox_TxFreq").Text);
         }
 
         [Fact]
@@ -263,6 +270,8 @@ namespace ClientProgrammingSoftwave.Tests
             Enter("comboBox_Rx_CTCSS", "88,54");
             Assert.Equal("88,5", Ui.Channels.Rows[0]["Rx_CTCSS"]);
             Enter("comboBox_Rx_CTCSS", "300");
+            Assert.Equal("88,5", Get<ComboBox>("comboBox_Rx_CTCSS").Text);
+            Enter("comboBox_Rx_CTCSS", "8,,5");
             Assert.Equal("88,5", Get<ComboBox>("comboBox_Rx_CTCSS").Text);
             type.SelectedIndex = 3;
             Assert.Equal(3, Ui.Channels.Rows[0]["RxSubType"]);

@@ -115,6 +115,18 @@ namespace ClientProgrammingSoftwave.Tests
             }
             Assert.Equal(2, radio.ChannelCount);
             Assert.Equal(0, radio.Band);
+
+            // a program password already in the editor is sent without asking, after the same check
+            Ui.Device["ProgramPassword"] = "1234";
+            Ui.Device["ProgramPassword_len"] = 4;
+            radio = new Radio(0, "1234", 2);
+            using (Cable cable = new Cable(radio))
+            {
+                MainForm.comPort = cable.Port;
+                Assert.Equal(new[] { "Рассогласование частотного диапазона !" }, Session("toolStripButton_Write"));
+            }
+            Assert.Equal(2, radio.ChannelCount);
+            Assert.Equal(0, radio.Band);
         }
     }
 }
