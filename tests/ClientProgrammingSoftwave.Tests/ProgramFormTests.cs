@@ -107,26 +107,21 @@ namespace ClientProgrammingSoftwave.Tests
         [Fact]
         public void Write_stops_on_a_band_mismatch()
         {
-            Radio radio = new Radio(0, "", 2);
-            using (Cable cable = new Cable(radio))
+            // a radio without a password, then one whose password is already in the editor: that
+            // one is sent without asking, after the same check
+            foreach (string password in new[] { "", "1234" })
             {
-                MainForm.comPort = cable.Port;
-                Assert.Equal(new[] { "Рассогласование частотного диапазона !" }, Session("toolStripButton_Write"));
+                Ui.Device["ProgramPassword"] = password;
+                Ui.Device["ProgramPassword_len"] = password.Length;
+                Radio radio = new Radio(0, password, 2);
+                using (Cable cable = new Cable(radio))
+                {
+                    MainForm.comPort = cable.Port;
+                    Assert.Equal(new[] { "Рассогласование частотного диапазона !" }, Session("toolStripButton_Write"));
+                }
+                Assert.Equal(2, radio.ChannelCount);
+                Assert.Equal(0, radio.Band);
             }
-            Assert.Equal(2, radio.ChannelCount);
-            Assert.Equal(0, radio.Band);
-
-            // a program password already in the editor is sent without asking, after the same check
-            Ui.Device["ProgramPassword"] = "1234";
-            Ui.Device["ProgramPassword_len"] = 4;
-            radio = new Radio(0, "1234", 2);
-            using (Cable cable = new Cable(radio))
-            {
-                MainForm.comPort = cable.Port;
-                Assert.Equal(new[] { "Рассогласование частотного диапазона !" }, Session("toolStripButton_Write"));
-            }
-            Assert.Equal(2, radio.ChannelCount);
-            Assert.Equal(0, radio.Band);
         }
     }
 }
