@@ -23,10 +23,10 @@ namespace ClientProgrammingSoftwave
             MainForm.dtDeviceInfo.Rows[0]["DeviceType"] = comboBox_DeviceType.Text;                  // 设备类型
             MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"] = comboBox_FreqRange.SelectedIndex;      // 频段选择
 
-            // 通道最大数目，与打开文件相同：类型 0 为 16 个，其它为 CHANNEL_SIZE_2220 个
+            // 通道最大数目，与打开文件相同：类型 0 为 CHANNEL_SIZE_1220 个，其它为 CHANNEL_SIZE_2220 个
             if (comboBox_DeviceType.SelectedIndex == 0)
             {
-                MainForm.CHANNEL_SIZE = 16;
+                MainForm.CHANNEL_SIZE = MainForm.CHANNEL_SIZE_1220;
             }
             else
             {

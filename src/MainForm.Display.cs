@@ -721,9 +721,9 @@ namespace ClientProgrammingSoftwave
             dtDeviceInfo.Rows[0]["DeviceType"] = DEVICE_TYPE[0];                 //设备类型
             dtDeviceInfo.Rows[0]["FreqRangeIndex"] = 1;                          //频段选择
 
-            // A value of 16 for CHANNEL_SIZE is set here, before the device change and the default
-            // reset.
-            CHANNEL_SIZE = 16;
+            // The first type's limit, CHANNEL_SIZE_1220, is set here, before the device change and
+            // the default reset.
+            CHANNEL_SIZE = CHANNEL_SIZE_1220;
 
             deviceInfoChange(Convert.ToString(dtDeviceInfo.Rows[0]["DeviceType"]), Convert.ToInt32(dtDeviceInfo.Rows[0]["FreqRangeIndex"]));   //设备信息改变
 

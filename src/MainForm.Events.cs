@@ -63,7 +63,7 @@ namespace ClientProgrammingSoftwave
                         {
                             if (i == 0)
                             {
-                                CHANNEL_SIZE = 16;
+                                CHANNEL_SIZE = CHANNEL_SIZE_1220;
                             }
                             else
                             {

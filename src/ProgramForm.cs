@@ -1195,12 +1195,12 @@ namespace ClientProgrammingSoftwave
             if (MainForm.Type_info[2] == 0x31)
             {
                 MainForm.dtDeviceInfo.Rows[0]["DeviceType"] = MainForm.DEVICE_TYPE[0];
-                MainForm.CHANNEL_SIZE = 16;
+                MainForm.CHANNEL_SIZE = MainForm.CHANNEL_SIZE_1220;
             }
             else if (MainForm.Type_info[2] == 0x32)
             {
                 MainForm.dtDeviceInfo.Rows[0]["DeviceType"] = MainForm.DEVICE_TYPE[1];
-                MainForm.CHANNEL_SIZE = 99;
+                MainForm.CHANNEL_SIZE = MainForm.CHANNEL_SIZE_2220;
             }
 
             MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"] = MainForm.Type_info[4];
