@@ -8,9 +8,9 @@ namespace ClientProgrammingSoftwave
 	{
 		private void comboBox_Rx_DCS_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// DCS codes are octal, so only digits 0-7 pass; (char)8 is Backspace and must stay
+			// DCS codes are octal, so only digits 0-7 pass; 8 is Backspace and must stay
 			// allowed for editing.
-			if ((e.KeyChar>='0'&&e.KeyChar <='7') || e.KeyChar == (char)8) 
+			if ((e.KeyChar>='0'&&e.KeyChar <='7') || e.KeyChar == 8) 
 			{
 				e.Handled = false;
 			}
@@ -26,7 +26,7 @@ namespace ClientProgrammingSoftwave
 			{
 				// Blank input is never stored; the box is refilled from the channel row, so
 				// leaving it empty keeps the previous DCS code.
-				comboBox_Rx_DCS.Text = System.Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Rx_DCS"]);
+				comboBox_Rx_DCS.Text = Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Rx_DCS"]);
 			}
 			else
 			   listChannelInfo[0].Rows[currentChannel]["Rx_DCS"] = comboBox_Rx_DCS.Text;
@@ -34,9 +34,9 @@ namespace ClientProgrammingSoftwave
 		
 		private void comboBox_Tx_CTCSS_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Digits, Backspace and (char)44, the comma, are accepted; the value is checked for
+			// Digits, Backspace and the comma are accepted; the value is checked for
 			// range only when focus leaves.
-			if ((e.KeyChar>='0'&&e.KeyChar <='9') || (e.KeyChar == (char)8)|| (e.KeyChar == (char)44)) 
+			if ((e.KeyChar>='0'&&e.KeyChar <='9') || (e.KeyChar == 8)|| (e.KeyChar == ',')) 
 			{
 				e.Handled = false;
 			}
@@ -75,14 +75,14 @@ namespace ClientProgrammingSoftwave
 			double infoStr;
 			if (comboBox_Tx_CTCSS.Text == "") 
 			{
-				comboBox_Tx_CTCSS.Text = System.Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_CTCSS"]);
+				comboBox_Tx_CTCSS.Text = Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_CTCSS"]);
 				return;
 			}
 			// Text that fails to parse or falls outside 63 to 254.1 is discarded and the stored
 			// tone is shown again instead.
 			if(!double.TryParse(comboBox_Tx_CTCSS.Text, out infoStr) || (infoStr<63) || (infoStr>254.1))
 			{
-				comboBox_Tx_CTCSS.Text = System.Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_CTCSS"]);
+				comboBox_Tx_CTCSS.Text = Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_CTCSS"]);
 				return;
 			}
 			// Stored with one decimal place, so "88" is written as "88.0".
@@ -92,7 +92,7 @@ namespace ClientProgrammingSoftwave
 		
 		private void comboBox_Tx_DCS_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if ((e.KeyChar>='0'&&e.KeyChar <='7') || e.KeyChar == (char)8) 
+			if ((e.KeyChar>='0'&&e.KeyChar <='7') || e.KeyChar == 8) 
 			{
 				e.Handled = false;
 			}
@@ -106,7 +106,7 @@ namespace ClientProgrammingSoftwave
 		{
 			if (comboBox_Tx_DCS.Text == "") 
 			{
-				comboBox_Tx_DCS.Text = System.Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_DCS"]);
+				comboBox_Tx_DCS.Text = Convert.ToString(listChannelInfo[0].Rows[currentChannel]["Tx_DCS"]);
 			}
 			else
 			   listChannelInfo[0].Rows[currentChannel]["Tx_DCS"] = comboBox_Tx_DCS.Text;
@@ -186,7 +186,7 @@ namespace ClientProgrammingSoftwave
 		private void textBox_COPYDATA_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Only hex digits in either case, plus Backspace, can be typed into the copy code.
-			if ((e.KeyChar>='a'&&e.KeyChar <='f') || (e.KeyChar>='A'&&e.KeyChar <='F') || (e.KeyChar>='0'&&e.KeyChar <='9') || e.KeyChar == (char)8) 
+			if ((e.KeyChar>='a'&&e.KeyChar <='f') || (e.KeyChar>='A'&&e.KeyChar <='F') || (e.KeyChar>='0'&&e.KeyChar <='9') || e.KeyChar == 8) 
 			{
 				e.Handled = false;
 			}
@@ -196,7 +196,7 @@ namespace ClientProgrammingSoftwave
 			}
 			// Caps the copy code at six characters, but typing over a selection still works
 			// because the selected text is replaced rather than lengthening the code.
-			if((textBox_COPYDATA.Text.Length>=6) && e.KeyChar !=  (char)8)
+			if((textBox_COPYDATA.Text.Length>=6) && e.KeyChar !=  8)
 			{
 				if(textBox_COPYDATA.SelectedText == "")
 				{

@@ -181,7 +181,7 @@ namespace ClientProgrammingSoftwave
         private void SaveFile()
         {
             // This is only the suggested file name. The user may replace it in the dialog.
-            saveFileDialog1.FileName = "" + DEVICE_TYPE1[0] + "-VD";    //设置默认格式（可以不设置） 
+            saveFileDialog1.FileName = DEVICE_TYPE1[0] + "-VD";    //设置默认格式（可以不设置） 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 try
@@ -285,7 +285,7 @@ namespace ClientProgrammingSoftwave
             ComForm comFile = new ComForm();
             if (comFile.ShowDialog() == DialogResult.OK)
             {
-                // comComfile sets comPort. The status bar is updated only when the dialog is
+                // ComForm sets comPort. The status bar is updated only when the dialog is
                 // confirmed.
                 toolStripStatusLabel_COM.Text = "  COM：" + comPort + "  ";      // COM
             }
@@ -360,12 +360,12 @@ namespace ClientProgrammingSoftwave
             {
                 // A PasswordChar of 0 shows the text in plain characters. The value 42 brings the
                 // '*' mask back.
-                textBox_ChangePassword.PasswordChar = (char)0;          // 显示密码
+                textBox_ChangePassword.PasswordChar = '\0';          // 显示密码
                 button_DisplayPassword.Text = "Скрыть";
             }
             else
             {
-                textBox_ChangePassword.PasswordChar = (char)42;         // 设置密码显示为“*” 
+                textBox_ChangePassword.PasswordChar = '*';         // 设置密码显示为“*” 
                 button_DisplayPassword.Text = "Показать";
             }
         }
@@ -883,7 +883,7 @@ namespace ClientProgrammingSoftwave
         {
             // The per-channel scramble selection can be edited only while scrambling is on. The
             // stored index is kept when scrambling is off.
-            listChannelInfo[0].Rows[currentChannel]["scrambler"] = checkBox_scramble.Checked;
+            listChannelInfo[0].Rows[currentChannel]["Scrambler"] = checkBox_scramble.Checked;
             if (checkBox_scramble.Checked == false)
             {
                 comboBox_ch_scramble.Enabled = false;
@@ -896,7 +896,7 @@ namespace ClientProgrammingSoftwave
 
         private void checkBox_compandor_CheckedChanged(object sender, EventArgs e)
         {
-            listChannelInfo[0].Rows[currentChannel]["compandor"] = checkBox_compandor.Checked;
+            listChannelInfo[0].Rows[currentChannel]["Compandor"] = checkBox_compandor.Checked;
         }
         #endregion
 

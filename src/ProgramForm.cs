@@ -197,7 +197,7 @@ namespace ClientProgrammingSoftwave
                 }
                 catch (System.Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(),
+                    MessageBox.Show(ex.Message,
                                   "Тревога", MessageBoxButtons.OK,
                                   MessageBoxIcon.Asterisk);
                 }
@@ -342,7 +342,7 @@ namespace ClientProgrammingSoftwave
                         cmdPart1 = 0x00;
                         cmdPart2 = 0x00;
 
-                        MainForm.Type_info[5] = Convert.ToByte(buf[11]);
+                        MainForm.Type_info[5] = buf[11];
 
                         // 发送密码
                         if (Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["ProgramPassword_len"]) == 0)
@@ -793,20 +793,17 @@ namespace ClientProgrammingSoftwave
             {
                 if (src[len - 1 - i] >= 0x30 && src[len - 1 - i] <= 0x39)
                 {
-                    byte srcIndex = Convert.ToByte(len - 1 - i);
-                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[srcIndex] - 0x30);
+                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[len - 1 - i] - 0x30);
                     tmp_cnt++;
                 }
                 else if (src[len - 1 - i] >= 'a' && src[len - 1 - i] <= 'f')
                 {
-                    byte srcIndex = Convert.ToByte(len - 1 - i);
-                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[srcIndex] - 'a' + 0x0A);
+                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[len - 1 - i] - 'a' + 0x0A);
                     tmp_cnt++;
                 }
                 else if (src[len - 1 - i] >= 'A' && src[len - 1 - i] <= 'F')
                 {
-                    byte srcIndex = Convert.ToByte(len - 1 - i);
-                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[srcIndex] - 'A' + 0x0A);
+                    dest[len - tmp_cnt - 1] = Convert.ToByte(src[len - 1 - i] - 'A' + 0x0A);
                     tmp_cnt++;
                 }
             }
@@ -915,8 +912,7 @@ namespace ClientProgrammingSoftwave
                                 buf[8] = bytes[2];
                                 buf[9] = bytes[3];
 
-                                int th = Convert.ToInt32(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]);
-                                buf[10] = (byte)th;
+                                buf[10] = (byte)Convert.ToInt32(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]);
 
                                 // 发送方式
                                 if (Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["ChangePassword_len"]) > 0)
@@ -1076,9 +1072,9 @@ namespace ClientProgrammingSoftwave
                                     AscllToHex_Right(temp, temp1, 6);
                                     // Two digits per byte. Example: "12AB" is right-aligned to
                                     // 0,0,1,2,A,B and packed as 00 12 AB.
-                                    buf[16] = (byte)((byte)(temp1[0] << 4) | (temp1[1]));
-                                    buf[17] = (byte)((byte)(temp1[2] << 4) | (temp1[3]));
-                                    buf[18] = (byte)((byte)(temp1[4] << 4) | (temp1[5]));
+                                    buf[16] = (byte)((temp1[0] << 4) | temp1[1]);
+                                    buf[17] = (byte)((temp1[2] << 4) | temp1[3]);
+                                    buf[18] = (byte)((temp1[4] << 4) | temp1[5]);
                                 }
                                 else
                                 {
@@ -1303,11 +1299,11 @@ namespace ClientProgrammingSoftwave
                 double fTemp2 = intTemp / 1000000.0;
                 MainForm.listChannelInfo[0].Rows[i]["TxFreq"] = String.Format("{0:F5}", fTemp2);
 
-                MainForm.listChannelInfo[0].Rows[i]["PowerLevel"] = Convert.ToInt32(MainForm.Channel_info[i * 16 + 0x08] & 0x80) >> 7;
-                MainForm.listChannelInfo[0].Rows[i]["TxLimit"] = Convert.ToInt32(MainForm.Channel_info[i * 16 + 0x08] & 0x60) >> 5;
-                MainForm.listChannelInfo[0].Rows[i]["BandWidth"] = Convert.ToInt32(MainForm.Channel_info[i * 16 + 0x08] & 0x10) >> 4;
-                MainForm.listChannelInfo[0].Rows[i]["Scrambler"] = Convert.ToInt32(MainForm.Channel_info[i * 16 + 0x08] & 0x04) >> 2;
-                MainForm.listChannelInfo[0].Rows[i]["Compandor"] = Convert.ToInt32(MainForm.Channel_info[i * 16 + 0x08] & 0x02) >> 1;
+                MainForm.listChannelInfo[0].Rows[i]["PowerLevel"] = (MainForm.Channel_info[i * 16 + 0x08] & 0x80) >> 7;
+                MainForm.listChannelInfo[0].Rows[i]["TxLimit"] = (MainForm.Channel_info[i * 16 + 0x08] & 0x60) >> 5;
+                MainForm.listChannelInfo[0].Rows[i]["BandWidth"] = (MainForm.Channel_info[i * 16 + 0x08] & 0x10) >> 4;
+                MainForm.listChannelInfo[0].Rows[i]["Scrambler"] = (MainForm.Channel_info[i * 16 + 0x08] & 0x04) >> 2;
+                MainForm.listChannelInfo[0].Rows[i]["Compandor"] = (MainForm.Channel_info[i * 16 + 0x08] & 0x02) >> 1;
                 MainForm.listChannelInfo[0].Rows[i]["ScanAdd"] = Convert.ToBoolean(MainForm.Channel_info[i * 16 + 0x08] & 0x01);
 
                 MainForm.listChannelInfo[0].Rows[i]["RxSubType"] = (MainForm.Channel_info[i * 16 + 0x09] & 0xC0) >> 6;
@@ -1462,16 +1458,16 @@ namespace ClientProgrammingSoftwave
 
             // Copies the full GBK encoding of src, then zero-pads up to len bytes. The text must
             // encode to no more than len bytes to stay inside the field.
-            byte[] bytes86 = Encoding.GetEncoding("gbk").GetBytes(src);
-            Array.Copy(bytes86, 0, dest, destIndex, bytes86.Length);
+            byte[] bytes = Encoding.GetEncoding("gbk").GetBytes(src);
+            Array.Copy(bytes, 0, dest, destIndex, bytes.Length);
 
-            if (len - bytes86.Length <= 0)
+            if (len - bytes.Length <= 0)
             {
                 return;
             }
-            for (int j = 0; j < len - bytes86.Length; j++)
+            for (int j = 0; j < len - bytes.Length; j++)
             {
-                dest[j + destIndex + bytes86.Length] = 0x00;
+                dest[j + destIndex + bytes.Length] = 0x00;
             }
         }
 
