@@ -358,8 +358,8 @@ namespace ClientProgrammingSoftwave
         {
             if (textBox_ChangePassword.PasswordChar == '*')
             {
-                // A PasswordChar of 0 shows the text in plain characters. The value 42 brings the
-                // '*' mask back.
+                // A PasswordChar of '\0' shows the text in plain characters, and '*' brings the
+                // mask back.
                 textBox_ChangePassword.PasswordChar = '\0';          // 显示密码
                 button_DisplayPassword.Text = "Скрыть";
             }
