@@ -354,44 +354,6 @@ namespace ClientProgrammingSoftwave
                             if (passwordForm.ShowDialog() == DialogResult.OK)
                             {
                                 passwordForm.Dispose();
-
-                                // 写入
-                                if (programState == true)
-                                {
-                                    // When writing, the editor's band index must equal the
-                                    // radio's. When reading, only band indexes 0 and 1 are
-                                    // accepted.
-                                    if (Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != buf[10])
-                                    {
-                                        programFlag = false;
-                                        listByte.Clear();
-                                        SerialPortCloseHandle();
-
-                                        MessageBox.Show("Рассогласование частотного диапазона !",
-                                                             "тревога", MessageBoxButtons.OK,
-                                                               MessageBoxIcon.Asterisk);
-                                        this.Close();
-                                        return;
-                                    }
-
-                                }
-                                // 读取
-                                else
-                                {
-                                    if (buf[10] >= 2)
-                                    {
-                                        programFlag = false;
-                                        listByte.Clear();
-                                        SerialPortCloseHandle();
-
-                                        MessageBox.Show("Рассогласование частотного диапазона !",
-                                                             "тревога", MessageBoxButtons.OK,
-                                                               MessageBoxIcon.Asterisk);
-                                        this.Close();
-                                        return;
-                                    }
-                                }
-
                             }
                             else
                             {
@@ -403,8 +365,11 @@ namespace ClientProgrammingSoftwave
                                 return;
                             }
                         }
-                        // A password already stored is sent as it is, after the same band check.
-                        else if (programState == true ? Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != buf[10] : buf[10] >= 2)
+
+                        // When writing, the editor's band index must equal the radio's. When
+                        // reading, only band indexes 0 and 1 are accepted. A password already
+                        // stored is sent as it is, after the same check.
+                        if (programState == true ? Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != buf[10] : buf[10] >= 2)
                         {
                             programFlag = false;
                             listByte.Clear();
